@@ -1,0 +1,11 @@
+using System;
+
+namespace Common
+{
+    public class FileTypesConverter : EnumTypeConverter
+    {
+        public FileTypesConverter(Type type) : base(type)
+        {
+        }
+    }
+}

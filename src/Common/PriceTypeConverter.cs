@@ -1,0 +1,11 @@
+using System;
+
+namespace Common
+{
+    public class PriceTypeConverter : EnumTypeConverter
+    {
+        public PriceTypeConverter(Type type) : base(type)
+        {
+        }
+    }
+}

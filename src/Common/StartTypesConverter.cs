@@ -1,0 +1,11 @@
+using System;
+
+namespace Common
+{
+    public class StartTypesConverter : EnumTypeConverter
+    {
+        public StartTypesConverter(Type type) : base(type)
+        {
+        }
+    }
+}
