@@ -29,7 +29,7 @@ namespace Common
 
         public void Save()
         {
-            _configuration.Save(ConfigurationSaveMode.Modified);
+            _configuration.Save(ConfigurationSaveMode.Minimal);
         }
     }
 }
