@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using Common;
@@ -35,6 +36,14 @@ namespace JalreTia.Tests
             ServerSectionConfig section = GlobalData.SectionManager.Sections().OfType<ServerSectionConfig>().Single(s => s.ServerName == serverName);
             GlobalData.ServerManager.CurrentSection = section;
             return section;
+        }
+
+        /// <summary>
+        /// The items as the grid gets them, by name.
+        /// </summary>
+        public static PropertyDescriptorCollection Items(ServerSectionConfig section)
+        {
+            return TypeDescriptor.GetConverter(section).GetProperties(section);
         }
     }
 }
