@@ -27,6 +27,10 @@ namespace Common
             _configuration.Sections.Add(name, section);
         }
 
+        /// <summary>
+        /// Writes only the values that differ from the defaults. Mono would otherwise write every
+        /// unset value as empty text, which some types (TimeSpan) cannot read back.
+        /// </summary>
         public void Save()
         {
             _configuration.Save(ConfigurationSaveMode.Minimal);
