@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing.Design;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -78,7 +79,7 @@ namespace JalreTia.Tests
             TestConfiguration.Start();
             ServerSectionConfig registers = TestConfiguration.Show("Cash registers");
             Func<string, string[], object> edit = (name, tick) =>
-                ((System.Drawing.Design.UITypeEditor)TestConfiguration.Items(registers)[name].GetEditor(typeof(System.Drawing.Design.UITypeEditor)))
+                ((UITypeEditor)TestConfiguration.Items(registers)[name].GetEditor(typeof(UITypeEditor)))
                     .EditValue(new GridContext(tick), new GridContext(tick), "");
 
             Assert.Equal("Sale;Delivery;", edit("DocumentTypesList", new[] { "Delivery", "Sale" }));

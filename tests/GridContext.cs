@@ -18,21 +18,52 @@ namespace JalreTia.Tests
             _tick = tick;
         }
 
-        public IContainer Container { get { return null; } }
+        public IContainer Container
+        {
+            get
+            {
+                return null;
+            }
+        }
 
-        public object Instance { get { return null; } }
+        public object Instance
+        {
+            get
+            {
+                return null;
+            }
+        }
 
-        public PropertyDescriptor PropertyDescriptor { get { return null; } }
+        public PropertyDescriptor PropertyDescriptor
+        {
+            get
+            {
+                return null;
+            }
+        }
 
-        public void OnComponentChanged() { }
+        public void OnComponentChanged()
+        {
+        }
 
-        public bool OnComponentChanging() { return true; }
+        public bool OnComponentChanging()
+        {
+            return true;
+        }
 
-        public object GetService(Type serviceType) { return serviceType == typeof(IWindowsFormsEditorService) ? this : null; }
+        public object GetService(Type serviceType)
+        {
+            return serviceType == typeof(IWindowsFormsEditorService) ? this : null;
+        }
 
-        public void CloseDropDown() { }
+        public void CloseDropDown()
+        {
+        }
 
-        public DialogResult ShowDialog(Form dialog) { return DialogResult.Cancel; }
+        public DialogResult ShowDialog(Form dialog)
+        {
+            return DialogResult.Cancel;
+        }
 
         public void DropDownControl(Control control)
         {

@@ -5,7 +5,7 @@ using Telbebex.DeviceSetup;
 namespace Common
 {
     /// <summary>
-    /// Keeps one device server a configured server, by server id, and starts and stops them.
+    /// Keeps the device server of each configured server, by server id, and starts and stops them.
     /// </summary>
     public class ServerManager
     {
