@@ -382,7 +382,8 @@ namespace JalreTia
                 RequestInterval = _currentDeviceServer.DefaultRequestInterval;
                 // Each document type with a non-empty localized name is appended, followed by ';'.
                 // For example, two types give "A;B;". Types with an empty localization are
-                // skipped, and text already in DocumentTypesList is kept in front.
+                // skipped. The list starts empty, so the previous type's document types are dropped.
+                DocumentTypesList = "";
                 if (_currentDeviceServer.DocumentTypes != null)
                     for (int i = 0; i < _currentDeviceServer.DocumentTypes.Count; i++)
                     {

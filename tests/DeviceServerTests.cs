@@ -41,7 +41,7 @@ namespace JalreTia.Tests
             GlobalData.ServerManager.CurrentSection = section;
 
             section.ServerType = "CashRegister";
-            Assert.Equal("Old;Sale;Delivery;", section.DocumentTypesList);
+            Assert.Equal("Sale;Delivery;", section.DocumentTypesList);
         }
 
         [Fact]
