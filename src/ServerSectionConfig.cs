@@ -21,7 +21,7 @@ namespace JalreTia
         /// </summary>
         private DeviceServer _currentDeviceServer;
 
-        private SectionManager csm = GlobalData.SectionManager;
+        private SectionManager _sectionManager = GlobalData.SectionManager;
 
         /// <summary>
         /// The device list is reused across reads. It is cleared and refilled in the Clients
@@ -496,7 +496,7 @@ namespace JalreTia
             get
             {
                 _clients.Clear();
-                foreach (ConfigurationSection section in csm.Sections())
+                foreach (ConfigurationSection section in _sectionManager.Sections())
                     if (section.ElementInformation.Properties["ecrSerialNumber"] != null)
                         if (section.ElementInformation.Properties["serverId"].Value.ToString() == ServerId)
                         {
