@@ -1274,9 +1274,9 @@ namespace JalreTia
             {
                 // The seconds are dropped by formatting to minutes and parsing back. For example,
                 // a stored 14:35:50 is returned as 14:35:00.
-                DateTime now = TimeToSendData;
-                now = DateTime.Parse(now.ToString("yyyy-MM-dd HH:mm"));
-                return now.TimeOfDay;
+                DateTime sendTime = TimeToSendData;
+                sendTime = DateTime.Parse(sendTime.ToString("yyyy-MM-dd HH:mm"));
+                return sendTime.TimeOfDay;
             }
             set
             {
@@ -1358,9 +1358,9 @@ namespace JalreTia
             get
             {
                 // The seconds are dropped here too. For example, 09:10:59 is returned as 09:10:00.
-                DateTime now = TimeToGetData;
-                now = DateTime.Parse(now.ToString("yyyy-MM-dd HH:mm"));
-                return now.TimeOfDay;
+                DateTime getTime = TimeToGetData;
+                getTime = DateTime.Parse(getTime.ToString("yyyy-MM-dd HH:mm"));
+                return getTime.TimeOfDay;
             }
             set
             {
