@@ -84,7 +84,7 @@ namespace JalreTia
                         }
                         else
                         {
-                            attributes.IsBrowsable = (_currentDeviceServer == null) ? false : true;
+                            attributes.IsBrowsable = _currentDeviceServer != null;
                         }
                     }
                     break;
@@ -116,12 +116,12 @@ namespace JalreTia
                         case "PredictorKeyCount":
                             attributes.IsBrowsable = UsePredictorKey;
                             break;
-                        default:; break;
+                        default: break;
                     }
                     break;
 
                 case "InfoExchangeRules":
-                    attributes.IsBrowsable = (_currentDeviceServer == null) ? false : true;
+                    attributes.IsBrowsable = _currentDeviceServer != null;
                     
                     
                     // Driver and File interfaces put the exchange rules in the second category
@@ -163,7 +163,7 @@ namespace JalreTia
                         case "KIDField":
                             attributes.IsBrowsable = MeasureUnit == GoodsUnits.Consumer;
                             break;
-                        default:; break;
+                        default: break;
                     }
                     break;
 
@@ -195,7 +195,7 @@ namespace JalreTia
                     // Only categories already accepted for the current interface are renamed. They
                     // take the "2." prefix so they sort next to the exchange rules shown for
                     // Driver and File.
-                    if (attributes.IsBrowsable== true)
+                    if (attributes.IsBrowsable)
                     {
                         attributes.Category = "2." + GlobalData.TranslateManager.Localize("Interface") + " " + GlobalData.TranslateManager.Localize(attributes.Category);
                     }
